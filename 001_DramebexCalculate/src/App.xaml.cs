@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace DramebexCalculate
+{
+    public partial class App : Application
+    {
+    }
+}

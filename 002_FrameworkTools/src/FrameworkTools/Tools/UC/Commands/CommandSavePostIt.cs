@@ -1,0 +1,60 @@
+using BusinessLogic;
+using DesktopManager;
+using DesktopManager.Bases.Commands.AbstractCommand;
+using FrameworkBases.Extensions;
+using System;
+using System.Xml;
+
+namespace FrameworkTools.Tools.UC.Commands
+{
+    public class CommandSavePostIt : AbstractDeskCommand
+    {
+        private IMainViewModel mainWindowViewModel;
+
+        public static string DramebexDesktopFolder = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + @"\ElveVel Preferences";
+        public const string ConfigNameFile = "ConfigurationFile.xml";
+
+        public PostIt PostItView { get => postItView; set => postItView = value; }
+
+        private PostIt postItView;
+
+        public CommandSavePostIt()
+        {
+        }
+        public void SetInitializedData(IMainViewModel mainWindowViewModel, PostIt postItView)
+        {
+            this.mainWindowViewModel = mainWindowViewModel;
+            PostItView = postItView;
+        }
+
+        public override void Start(object sender)
+        {
+            SavePostIt();
+        }
+
+        private void SavePostIt()
+        {
+            XmlDocument doc = new XmlDocument();
+            doc.Load(string.Format("{0}/{1}", DramebexDesktopFolder + @"\Configurations", ConfigNameFile));
+            XmlNode parentDesktop = doc.SelectSingleNode(string.Format("//Desktops/Desktop[@ID = {0}]", mainWindowViewModel.GetIdentifier()));
+            XmlNodeList metaDataList = doc.SelectNodes(string.Format("//Desktops/Desktop[@ID = {0}]/PostIts", mainWindowViewModel.GetIdentifier()));
+            XmlElement root = doc.CreateElement("PostIt");
+            XmlElement value = doc.CreateElement("Value");
+            value.AppendChild(doc.CreateTextNode(PostItView.TxtMetadata.Text));
+
+            root.AppendChild(value);
+
+            if (metaDataList.Count == 0)
+            {
+                XmlNode versions = parentDesktop.AppendChild(doc.CreateElement("PostIts"));
+                versions.AppendChild(root);
+            }
+
+            else
+            {
+                metaDataList[0].InsertAfter(root, metaDataList[0].FirstChild);
+            }
+            doc.ToXDocument().Save(string.Format("{0}/{1}", DramebexDesktopFolder + @"\Configurations", ConfigNameFile));
+        }
+    }
+}
