@@ -12,7 +12,7 @@ namespace DesktopManager
         public BingUC()
         {
             InitializeComponent();
-            frameBing.Source = new Uri(@"C:\Users\user\Documents\DesktopManager\DesktopManager\DesktopManager\BingMaps\index.html", UriKind.RelativeOrAbsolute);
+            frameBing.Source = new Uri(System.IO.Directory.GetCurrentDirectory() + "/BingMaps/index.html", UriKind.RelativeOrAbsolute);
         }
     }
 }

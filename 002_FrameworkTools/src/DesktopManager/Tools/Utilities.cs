@@ -25,8 +25,8 @@ namespace DesktopManager.Tools
 
         #region Static Methods
         /// <summary>
-        /// Empties path recursively: it deletes every file, then recurses into each subfolder. The
-        /// folders themselves, path included, are left in place as an empty tree.
+        /// Deletes path recursively: it deletes every file, recurses into each subfolder, then
+        /// removes path itself once emptied.
         /// Directory.GetFiles throws if path does not exist.
         /// </summary>
         public static void DeleteFolder(string path)
@@ -40,6 +40,8 @@ namespace DesktopManager.Tools
             {
                 DeleteFolder(d);
             }
+
+            Directory.Delete(path);
         }
         #endregion
     }

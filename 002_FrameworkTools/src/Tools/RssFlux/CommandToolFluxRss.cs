@@ -1,18 +1,7 @@
 using System;
 using DesktopManager.Bases.Commands.AbstractCommand;
-using DesktopManager.Bases.WindowBase.CanvasBase.DisplayerBank;
 using System.Windows;
-using DesktopManager.Bases.Commands.CommandLauncher;
-using Genie.Utilities.PathHelper;
-using DesktopManager.Bases.Indexion;
-using BusinessLogic.Controls.WindowExplorers;
-using Genie.Utilities.XmlHelper;
-using DesktopManager.Themes;
 using System.Windows.Threading;
-using Genie.Utilities.LogHelper;
-using BusinessLogic.Controls.DisplayerExplorers;
-using BusinessLogic.Controls.TreeExplorers;
-using BusinessLogic.MiniTools;
 using System.Windows.Controls;
 
 namespace Tools.RssFlux

@@ -1,11 +1,7 @@
 using System.Windows;
 using System.Windows.Controls;
-using Genie.Utilities.PathHelper;
-using Genie.Utilities.XmlHelper;
 using Microsoft.Win32;
 using System.Windows.Resources;
-using DesktopManager.Themes;
-using DesktopManager.Settings;
 
 namespace FrameworkTools.Tools.MiniTools
 {

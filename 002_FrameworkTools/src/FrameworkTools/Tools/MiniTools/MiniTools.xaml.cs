@@ -1,8 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
-using DesktopManager.Bases.TreeWatcher;
-using FrameworkTools.Tools.Explorers;
 
 namespace FrameworkTools.Tools.MiniTools
 {

@@ -34,9 +34,7 @@ namespace FrameworkTools.Tools.Waiting
         public void SetProgress(double progress)
         {
             Position = progress;
-            // Adds to the bar rather than setting it, so calls accumulate. For example, 30 then 50
-            // shows 80, while Position keeps only the last argument, 50.
-            this.ProgressBarWaiting.Value += progress;
+            this.ProgressBarWaiting.Value = progress;
         }
 
         /// <summary>
@@ -65,6 +63,7 @@ namespace FrameworkTools.Tools.Waiting
         {
             MainViewModel = mainViewModel;
             this.Show();
+            waitingThread.Start(this);
         }
         /// <summary>
         /// Hide the waiting splash
@@ -87,19 +86,23 @@ namespace FrameworkTools.Tools.Waiting
                 double position = MainViewModel.UpdateActionMain();
 
                 // Only forward moves are applied, so a lower reading leaves the bar where it is.
-                if (position > Position)
+                // The bar belongs to the window's thread, so it is read and moved through its Dispatcher.
+                Dispatcher.Invoke(new Action(() =>
                 {
-                    ProgressBarWaiting.Value += position - Position ;
-                    Position = ProgressBarWaiting.Value;
-                }
+                    if (position > Position)
+                    {
+                        ProgressBarWaiting.Value += position - Position ;
+                        Position = ProgressBarWaiting.Value;
+                    }
+                }));
 
             } while (Position < 100);
         }
 
         private void ProgressBarWaiting_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            // ProgressBar coerces Value into 0–100. Any total that reaches the maximum closes the
-            // splash, for example SetProgress(60) twice.
+            // ProgressBar coerces Value into 0–100. A value that reaches the maximum closes the
+            // splash, for example SetProgress(100).
             if (ProgressBarWaiting.Value == 100)
             {
                 this.Hide();

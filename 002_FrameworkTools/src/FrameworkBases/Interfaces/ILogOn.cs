@@ -1,0 +1,9 @@
+using BusinessLogic;
+
+namespace FrameworkBases.Interfaces
+{
+    public interface ILogOn
+    {
+        void OpenDesktop(string identifier, IMainWindow mainWindow);
+    }
+}

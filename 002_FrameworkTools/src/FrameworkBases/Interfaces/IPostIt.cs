@@ -1,0 +1,6 @@
+namespace FrameworkBases.Interfaces
+{
+    public interface IPostIt
+    {
+    }
+}
