@@ -17,7 +17,7 @@ namespace DramebexRegisterService
 
         public CompositeType GetDataUsingDataContract(CompositeType composite)
         {
-            return new CompositeType { BoolValue = composite.BoolValue, StringValue = composite.StringValue };
+            return composite;
         }
 
         public bool Verify(string serialNumber)
