@@ -47,9 +47,13 @@ namespace FrameworkTools.Tools.UC.Commands
 
             if (metaDataList != null && metaDataList.Count > 0)
             {
-                if (metaDataList[0].HasChildNodes == true)
+                foreach (XmlNode postIt in metaDataList[0].ChildNodes)
                 {
-                    metaDataList[0].RemoveChild(metaDataList[0].FirstChild);
+                    if (postIt.InnerText == PostItView.TxtMetadata.Text)
+                    {
+                        metaDataList[0].RemoveChild(postIt);
+                        break;
+                    }
                 }
             }
             doc.ToXDocument().Save(string.Format("{0}/{1}", DramebexDesktopFolder + @"\Configurations", ConfigNameFile));

@@ -37,6 +37,12 @@ namespace FrameworkTools.Tools.UC.Commands
             XmlDocument doc = new XmlDocument();
             doc.Load(string.Format("{0}/{1}", DramebexDesktopFolder + @"\Configurations", ConfigNameFile));
             XmlNode parentDesktop = doc.SelectSingleNode(string.Format("//Desktops/Desktop[@ID = {0}]", mainWindowViewModel.GetIdentifier()));
+            if (parentDesktop == null)
+            {
+                XmlElement desktop = doc.CreateElement("Desktop");
+                desktop.SetAttribute("ID", mainWindowViewModel.GetIdentifier());
+                parentDesktop = doc.DocumentElement.AppendChild(desktop);
+            }
             XmlNodeList metaDataList = doc.SelectNodes(string.Format("//Desktops/Desktop[@ID = {0}]/PostIts", mainWindowViewModel.GetIdentifier()));
             XmlElement root = doc.CreateElement("PostIt");
             XmlElement value = doc.CreateElement("Value");
