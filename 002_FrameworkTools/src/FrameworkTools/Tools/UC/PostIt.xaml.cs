@@ -29,8 +29,6 @@ namespace FrameworkTools.Tools.UC
         {
             InitializeComponent();
             this.Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(System.IO.Directory.GetCurrentDirectory() + "/dramebexLogo.ico", UriKind.RelativeOrAbsolute));
-            double winWidth = SystemParameters.PrimaryScreenWidth * 0.8 + position;
-            double winRight = SystemParameters.PrimaryScreenHeight * 0.8;
 
             PostITViewModel viewModel = new PostITViewModel(mainViewModel);
             Left = SystemParameters.PrimaryScreenWidth - 250d;

@@ -1,6 +1,5 @@
 using BusinessLogic;
 using DesktopManager.Bases.Commands.AbstractCommand;
-using System.Collections.Generic;
 
 namespace FrameworkTools.Tools.UC.Commands
 {
@@ -25,8 +24,7 @@ namespace FrameworkTools.Tools.UC.Commands
 
         private void CloseAllPostIt()
         {
-            List<FrameworkBases.Interfaces.IPostIt> test = mainWindowViewModel.GetAllPostIts();
-            foreach (PostIt item in test)
+            foreach (PostIt item in mainWindowViewModel.GetAllPostIts())
                 item.Close();
             mainWindowViewModel.GetAllPostIts().Clear();
         }
