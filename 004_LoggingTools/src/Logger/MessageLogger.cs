@@ -36,19 +36,19 @@ namespace LoggingTools.Logger
         {
             Window window = new Window();
             window.Topmost = topMost;
-            MessageLoggerView messageloggerview = new MessageLoggerView();
-            window.Content = messageloggerview;
+            MessageLoggerView messageLoggerView = new MessageLoggerView();
+            window.Content = messageLoggerView;
             if (isRegister)
             {
-                messageloggerview.IsRegister = true;
+                messageLoggerView.IsRegister = true;
             }
             if (logOn != null)
             {
-                messageloggerview.SetLogOn(logOn);
+                messageLoggerView.SetLogOn(logOn);
             }
             if (mainWindow != null)
             {
-                messageloggerview.SetInitializedData(mainWindow);
+                messageLoggerView.SetInitializedData(mainWindow);
             }
             if (height != 0 && width != 0)
             {
@@ -57,11 +57,11 @@ namespace LoggingTools.Logger
             }
             else
             {
-                window.Width = messageloggerview.GridMessage.Width - 5;
-                window.Height = messageloggerview.GridMessage.Height - 5;
+                window.Width = messageLoggerView.GridMessage.Width - 5;
+                window.Height = messageLoggerView.GridMessage.Height - 5;
             }
-            messageloggerview.Message.Text = message;
-            messageloggerview.StackTrace.Text = stackTrace;
+            messageLoggerView.Message.Text = message;
+            messageLoggerView.StackTrace.Text = stackTrace;
             window.WindowStyle = WindowStyle.None;
             window.WindowStartupLocation = WindowStartupLocation.CenterScreen;
             window.Opacity = 1;

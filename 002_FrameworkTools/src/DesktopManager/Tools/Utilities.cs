@@ -13,7 +13,7 @@ namespace DesktopManager.Tools
         public const string ConfigNameFile = @"ConfigurationFile.xml";
         public const string InfoBar = @"Sounds/infoBar.wav";
         protected const string escapeChar = "..";
-        protected const string slashCah = @"/";
+        protected const string slashChar = @"/";
         protected const string configurationFile = "ConfigurationFile";
         protected const string extensionPath = ".xml";
         protected const string DesktopBackgroundPath = @"//Desktops/Background";

@@ -40,9 +40,9 @@ namespace FrameworkTools.Tools.AddOns.PostIT
 
         private System.Windows.Media.Color colorPostIt;
 
-        public bool IsInitColorPostIt { get => isInit; set => isInit = value; }
+        public bool IsInitColorPostIt { get => isInitColorPostIt; set => isInitColorPostIt = value; }
 
-        private bool isInit;
+        private bool isInitColorPostIt;
 
         public System.Windows.Media.Color ColorPostIt
         {

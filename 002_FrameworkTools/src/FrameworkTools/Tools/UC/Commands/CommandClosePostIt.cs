@@ -17,7 +17,7 @@ namespace FrameworkTools.Tools.UC.Commands
             this.mainWindowViewModel = mainWindowViewModel;
         }
 
-        public override void Start(object sender)
+        public override void Start(object parameter)
         {
             CloseAllPostIt();
         }

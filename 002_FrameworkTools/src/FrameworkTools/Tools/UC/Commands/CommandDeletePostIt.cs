@@ -27,7 +27,7 @@ namespace FrameworkTools.Tools.UC.Commands
             PostItView = postItView;
         }
 
-        public override void Start(object sender)
+        public override void Start(object parameter)
         {
             DeletePostIt();
         }

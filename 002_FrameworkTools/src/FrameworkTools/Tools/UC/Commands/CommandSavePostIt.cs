@@ -27,7 +27,7 @@ namespace FrameworkTools.Tools.UC.Commands
             PostItView = postItView;
         }
 
-        public override void Start(object sender)
+        public override void Start(object parameter)
         {
             SavePostIt();
         }
@@ -44,21 +44,21 @@ namespace FrameworkTools.Tools.UC.Commands
                 parentDesktop = doc.DocumentElement.AppendChild(desktop);
             }
             XmlNodeList metaDataList = doc.SelectNodes(string.Format("//Desktops/Desktop[@ID = {0}]/PostIts", mainWindowViewModel.GetIdentifier()));
-            XmlElement root = doc.CreateElement("PostIt");
+            XmlElement postIt = doc.CreateElement("PostIt");
             XmlElement value = doc.CreateElement("Value");
             value.AppendChild(doc.CreateTextNode(PostItView.TxtMetadata.Text));
 
-            root.AppendChild(value);
+            postIt.AppendChild(value);
 
             if (metaDataList.Count == 0)
             {
-                XmlNode versions = parentDesktop.AppendChild(doc.CreateElement("PostIts"));
-                versions.AppendChild(root);
+                XmlNode postIts = parentDesktop.AppendChild(doc.CreateElement("PostIts"));
+                postIts.AppendChild(postIt);
             }
 
             else
             {
-                metaDataList[0].InsertAfter(root, metaDataList[0].FirstChild);
+                metaDataList[0].InsertAfter(postIt, metaDataList[0].FirstChild);
             }
             doc.ToXDocument().Save(string.Format("{0}/{1}", DramebexDesktopFolder + @"\Configurations", ConfigNameFile));
         }
