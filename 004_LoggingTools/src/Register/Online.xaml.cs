@@ -64,7 +64,7 @@ namespace LoggingTools.Register
 
         #region Methods
 
-        private void MetataDataClose_Click(object sender, RoutedEventArgs e)
+        private void MetaDataClose_Click(object sender, RoutedEventArgs e)
         {
             if (!(this.Parent is Window)) return;
             (this.Parent as Window).Close();

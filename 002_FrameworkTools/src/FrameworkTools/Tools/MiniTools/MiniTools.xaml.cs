@@ -37,7 +37,7 @@ namespace FrameworkTools.Tools.MiniTools
         #endregion
 
 
-        private void MetataDataClose_Click(object sender, RoutedEventArgs e)
+        private void MetaDataClose_Click(object sender, RoutedEventArgs e)
         {
 
             // Parent is a Window only when this control is set directly as the window's content.

@@ -47,7 +47,7 @@ namespace FrameworkTools.Tools.UC
             this.mainViewModel = mainViewModel;
         }
 
-        private void MetataDataClose_Click(object sender, RoutedEventArgs e)
+        private void MetaDataClose_Click(object sender, RoutedEventArgs e)
         {
             position += 5;
             DeletePostIt();
@@ -92,7 +92,7 @@ namespace FrameworkTools.Tools.UC
         }
         #endregion
 
-        private void MetataDataAdd_Click(object sender, RoutedEventArgs e)
+        private void MetaDataAdd_Click(object sender, RoutedEventArgs e)
         {
             Application.Current.Dispatcher.BeginInvoke(new Action(() =>
             {
