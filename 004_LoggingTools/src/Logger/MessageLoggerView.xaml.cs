@@ -27,7 +27,7 @@ namespace LoggingTools.Logger
 
         #endregion
 
-        #region Contructor
+        #region Constructor
 
         public MessageLoggerView()
         {

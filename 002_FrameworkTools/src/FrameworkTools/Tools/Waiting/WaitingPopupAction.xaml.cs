@@ -57,7 +57,7 @@ namespace FrameworkTools.Tools.Waiting
         }
 
         /// <summary>
-        /// Lanucher of the waiting splash
+        /// Launcher of the waiting splash
         /// </summary>
         public void Launch(BusinessLogic.IMainViewModel mainViewModel)
         {
