@@ -31,7 +31,7 @@ namespace FrameworkTools.Tools.UC
             this.Icon = new System.Windows.Media.Imaging.BitmapImage(new Uri(System.IO.Directory.GetCurrentDirectory() + "/dramebexLogo.ico", UriKind.RelativeOrAbsolute));
 
             PostITViewModel viewModel = new PostITViewModel(mainViewModel);
-            Left = SystemParameters.PrimaryScreenWidth - 250d;
+            Left = SystemParameters.PrimaryScreenWidth - Width;
             DataContext = viewModel;
             position += 5;
             CmdSavePostIt.SetInitializedData(mainViewModel, this);
